@@ -1,0 +1,10 @@
+namespace 市政10_12
+{
+	/// <summary>
+	/// Has no members, and nothing in these files refers to it.
+	/// </summary>
+	public class MunicipalPlaceholder
+	{
+		public MunicipalPlaceholder(){}
+	}
+}
