@@ -250,12 +250,12 @@ namespace PipeLine
 
         private void btnExit_MouseEnter(object sender, EventArgs e)
         {
-            btnExit.Image = PipeLine.Properties.Resources.login_closed_hov;
+            btnExit.Image = Properties.Resources.login_closed_hov;
         }
 
         private void btnExit_MouseLeave(object sender, EventArgs e)
         {
-            btnExit.Image = PipeLine.Properties.Resources.login_closed;
+            btnExit.Image = Properties.Resources.login_closed;
         }
 
         private void Help_Click(object sender, EventArgs e)
@@ -286,12 +286,12 @@ namespace PipeLine
 
         private void Help_MouseEnter(object sender, EventArgs e)
         {
-            Help.Image = PipeLine.Properties.Resources.question_hov;
+            Help.Image = Properties.Resources.question_hov;
         }
 
         private void Help_MouseLeave(object sender, EventArgs e)
         {
-            Help.Image = PipeLine.Properties.Resources.question;
+            Help.Image = Properties.Resources.question;
         }
 
         //检查版本更新
