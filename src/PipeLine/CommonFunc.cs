@@ -520,11 +520,10 @@ namespace PipeLine
                 strValue += Environment.NewLine;
             }
 
-            // Drops the last three characters before the final newline. On Windows the newline is
-            // two characters, so this removes the last row's newline and its trailing comma. With
-            // no rows it cuts into the header line instead. With an empty header and no columns,
+            // Drops the last row's trailing comma and newline before the final newline. With no
+            // rows it cuts into the header line instead. With an empty header and no columns,
             // the string is only a newline, so Substring gets a negative length and throws.
-            strValue = strValue.Substring(0, strValue.Length - 3) + Environment.NewLine;
+            strValue = strValue.Substring(0, strValue.Length - 1 - Environment.NewLine.Length) + Environment.NewLine;
 
             //定义写入csv文件的通道
             TextWriter textWriter = new StreamWriter(csvFullFileName, false, System.Text.Encoding.GetEncoding("gb2312"));
