@@ -339,7 +339,7 @@ namespace PipeLine
 
         /// <summary>
         /// These are static members of UC_Set, so they are shared by every instance. UpdateEvent is
-        /// static, and each time Load fires another handler is added that refers to this form.
+        /// static, so the handler added here is taken away again when the form closes.
         /// </summary>
         private void uC_Set1_Load(object sender, EventArgs e)
         {
@@ -351,6 +351,11 @@ namespace PipeLine
             AppRole.UC_Set.Pname = APP_NAME;
             AppRole.UC_Set.Version = APP_VER;
             AppRole.UC_Set.ImgPath = strPath + "\\PipeLine.gif";
+        }
+
+        private void FrmDrawPipeReg_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            AppRole.UC_Set.UpdateEvent -= new AppRole.UC_Set.UpdateDelegate(CheckForUpdate);
         }
 
         /// <summary>
@@ -960,6 +965,7 @@ namespace PipeLine
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = "PYC市政工具集";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmDrawPipeReg_FormClosing);
             this.DoubleClick += new System.EventHandler(this.FrmDrawPipe_DoubleClick);
             this.grpGuanXian.ResumeLayout(false);
             this.grpGuanXian.PerformLayout();
