@@ -12,8 +12,6 @@ namespace Autodesk.AutoCAD.Colors
     {
         private bool isRgb;
 
-        public ColorMethod ColorMethod { get; private set; }
-
         public short ColorIndex { get; private set; }
 
         public byte Red { get; private set; }
@@ -24,12 +22,12 @@ namespace Autodesk.AutoCAD.Colors
 
         public static Color FromRgb(byte red, byte green, byte blue)
         {
-            return new Color { ColorMethod = ColorMethod.ByColor, Red = red, Green = green, Blue = blue, isRgb = true };
+            return new Color { Red = red, Green = green, Blue = blue, isRgb = true };
         }
 
         public static Color FromColorIndex(ColorMethod colorMethod, short colorIndex)
         {
-            return new Color { ColorMethod = colorMethod, ColorIndex = colorIndex };
+            return new Color { ColorIndex = colorIndex };
         }
 
         public override string ToString()

@@ -60,13 +60,10 @@ namespace Autodesk.AutoCAD.EditorInput
 
     public class PromptSelectionResult
     {
-        internal PromptSelectionResult(PromptStatus status, SelectionSet value)
+        internal PromptSelectionResult(SelectionSet value)
         {
-            Status = status;
             Value = value;
         }
-
-        public PromptStatus Status { get; private set; }
 
         public SelectionSet Value { get; private set; }
     }
@@ -175,9 +172,7 @@ namespace Autodesk.AutoCAD.EditorInput
                 .Where(entity => filter.Values.All(value => Matches(entity, value)))
                 .Select(entity => new ObjectId(entity))
                 .ToArray();
-            return ids.Length == 0
-                ? new PromptSelectionResult(PromptStatus.Error, null)
-                : new PromptSelectionResult(PromptStatus.OK, new SelectionSet(ids));
+            return new PromptSelectionResult(ids.Length == 0 ? null : new SelectionSet(ids));
         }
 
         private static bool Matches(Entity entity, TypedValue value)
