@@ -937,6 +937,8 @@ namespace PipeLine
             this.labVer.Name = "labVer";
             this.labVer.Size = new System.Drawing.Size(0, 14);
             this.labVer.TabIndex = 22;
+            this.labVer.MouseDown += new System.Windows.Forms.MouseEventHandler(this.labVer_MouseDown);
+            this.labVer.MouseMove += new System.Windows.Forms.MouseEventHandler(this.labVer_MouseMove);
             // 
             // FrmDrawPipeReg
             // 
