@@ -373,10 +373,14 @@ namespace PipeLine
             cboList.Width       = rect.Width;
             cboList.Height      = rect.Height;
             cboList.Visible     = true;
+            // Setting DataSource and Text changes the selection, so the handler is taken off
+            // meanwhile: otherwise it would write the first item into the cell and hide the list.
+            cboList.SelectedIndexChanged -= cboList_SelectedIndexChanged;
             cboList.DataSource  = data;
             // Text is set after DataSource so the cell's current value shows instead of the first
             // list item.
             cboList.Text        = txt;
+            cboList.SelectedIndexChanged += cboList_SelectedIndexChanged;
 
             cboList.Select();
         }

@@ -22,15 +22,20 @@ namespace PipeLineTests
                 .ToArray();
         }
 
-        /// <summary>
-        /// Clicks a type cell of the table and chooses an entry of the drop-down that it shows.
-        /// </summary>
-        private static void Choose(Form form, int row, int column, int entry)
+        private static void Click(Form form, int row, int column)
         {
             DataGridView grid = Harness.Field<DataGridView>(form, "dgvIntersecData");
             grid.CurrentCell = grid.Rows[row].Cells[column];
             typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
+        }
+
+        /// <summary>
+        /// Clicks a type cell of the table and chooses an entry of the drop-down that it shows.
+        /// </summary>
+        private static void Choose(Form form, int row, int column, int entry)
+        {
+            Click(form, row, column);
             Harness.Field<ComboBox>(form, "cboList").SelectedIndex = entry;
         }
 
@@ -42,7 +47,7 @@ namespace PipeLineTests
                 Harness.Line(JcgxPromgroData.JxgxLayer[1], 3, -2, 3, 2),
                 Harness.Line(JcgxPromgroData.JxgxLayer[1], 8, 4, 12, 4),
                 Harness.Line(JcgxPromgroData.JxgxLayer[1], 20, 20, 30, 20));
-            string[] first = null, second = null;
+            string[] first = null, second = null, clicked = null;
             Harness.Licensed(1, () => Harness.Run(drawing, "BRAVETIX_Szgx\n5,0\nBRAVETIX_Szgx\n5,0\n",
                 Step.Click("FrmDrawPipeReg", "btnTJ"),
                 new Step("FrmJiaoChaGuanXian", form =>
@@ -62,11 +67,16 @@ namespace PipeLineTests
                 new Step("FrmJiaoChaGuanXian", form =>
                 {
                     second = Rows(form);
+                    Click(form, 0, 2);
+                    Click(form, 1, 3);
+                    clicked = Rows(form).Concat(new[] { Harness.Field<ComboBox>(form, "cboList").Visible.ToString() }).ToArray();
                     Harness.Field<Button>(form, "btnExit").PerformClick();
                 })));
 
             Assert.Equal(new[] { "01,3.000,,,,,", "02,8.000,,,,,", "03,14.000,,,,," }, first);
             Assert.Equal(new[] { "01,3.000,,,,,", "02,8.000,污水,管底,1.25,,", "03,14.000,,,,," }, second);
+            // A click on a type cell opens its drop-down and leaves the cell as it was.
+            Assert.Equal(second.Concat(new[] { "True" }), clicked);
             List<Entity> labels = Harness.ModelSpace().Where(entity => entity.Layer == JcgxPromgroData.JxgxLayer[2]).ToList();
             Assert.Equal(3, labels.Count(entity => entity.GetRXClass().DxfName == "CIRCLE"));
             Assert.Equal(new[] { "(0,0,0) 1", "(10,0,0) 2", "(10,10,0) 3", "(3,0,0) 1", "(8,0,0) 2", "(10,4,0) 3" },
