@@ -510,20 +510,25 @@ namespace PipeLine
             //添加剩余行到字符串,每行数据项之间用逗号(,)隔开
             foreach (DataGridViewRow dgvRow in dgv.Rows)
             {
+                //↓新建行不是数据,不添加
+                if (dgvRow.IsNewRow)
+                    continue;
                 for (int k = 0; k < dgvRow.Cells.Count; k++)
                 {
                     DataGridViewCell dgvCell = dgvRow.Cells[k];
-                    //↓如果单元格中的内容为空就不添加
-                    if (dgvCell.Value != null)
-                        strValue = strValue + dgvCell.Value.ToString() + ",";
+                    //↓单元格中的内容为空时添加空值;含逗号、引号或换行时加引号,引号写两次
+                    string cellValue = dgvCell.Value == null ? "" : dgvCell.Value.ToString();
+                    if (cellValue.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
+                        cellValue = "\"" + cellValue.Replace("\"", "\"\"") + "\"";
+                    strValue = strValue + cellValue + ",";
                 }
                 strValue += Environment.NewLine;
             }
 
-            // Drops the last row's trailing comma and newline before the final newline. With no
-            // rows it cuts into the header line instead. With an empty header and no columns,
-            // the string is only a newline, so Substring gets a negative length and throws.
-            strValue = strValue.Substring(0, strValue.Length - 1 - Environment.NewLine.Length) + Environment.NewLine;
+            // Drops the last line's trailing comma, where it has one: a header line passed in and
+            // followed by no rows has none.
+            if (strValue.EndsWith("," + Environment.NewLine))
+                strValue = strValue.Substring(0, strValue.Length - 1 - Environment.NewLine.Length) + Environment.NewLine;
 
             //定义写入csv文件的通道
             TextWriter textWriter = new StreamWriter(csvFullFileName, false, System.Text.Encoding.GetEncoding("gb2312"));

@@ -103,40 +103,42 @@ namespace PipeLineTests
         [Fact]
         public void CsvHoldsTheHeaderAndEveryRowWhole()
         {
-            string[][] values =
-            {
-                new[] { "01", "3.000", "给水", "管顶", "1.25", "DN300", "东侧" },
-                new[] { "02", "8.000", "电力", "管底", "0.80", "600x400", "备注二" }
-            };
-            List<JcgxXdata> rows = values.Select(row => new JcgxXdata
-            {
-                Xh = row[0], LiCheng = row[1], GuanXianLeiXing = row[2], BiaoGaoLeiXing = row[3], BiaoGao = row[4], GuanJing = row[5], BeiZhu = row[6]
-            }).ToList();
-            string path = Path.Combine(Path.GetTempPath(), "PipeLineTests-" + Guid.NewGuid() + ".csv");
             const string header = "序号,里程,管线类型,标高类型,标高,管径,备注";
-            using (FrmJiaoChaGuanXian form = new FrmJiaoChaGuanXian(ref rows, new Handle(), 1))
-            using (Dialogs dialogs = new Dialogs(new[]
+            string[] Export(List<JcgxXdata> rows)
             {
-                new Step("FrmJiaoChaGuanXian", shown =>
+                string path = Path.Combine(Path.GetTempPath(), "PipeLineTests-" + Guid.NewGuid() + ".csv");
+                using (FrmJiaoChaGuanXian form = new FrmJiaoChaGuanXian(ref rows, new Handle(), 1))
+                using (Dialogs dialogs = new Dialogs(new[]
                 {
-                    typeof(FrmJiaoChaGuanXian).Assembly.GetType("PipeLine.CommonFunc").GetMethod("DataGridView2Csv")
-                        .Invoke(null, new object[] { Harness.Field<DataGridView>(shown, "dgvIntersecData"), path, header });
-                    shown.Close();
-                })
-            }))
-            {
-                form.ShowDialog();
-                dialogs.AssertDone();
+                    new Step("FrmJiaoChaGuanXian", shown =>
+                    {
+                        typeof(FrmJiaoChaGuanXian).Assembly.GetType("PipeLine.CommonFunc").GetMethod("DataGridView2Csv")
+                            .Invoke(null, new object[] { Harness.Field<DataGridView>(shown, "dgvIntersecData"), path, header });
+                        shown.Close();
+                    })
+                }))
+                {
+                    form.ShowDialog();
+                    dialogs.AssertDone();
+                }
+                string[] lines = File.ReadAllLines(path, Encoding.GetEncoding("gb2312"));
+                File.Delete(path);
+                return lines;
             }
 
-            string[] lines = File.ReadAllLines(path, Encoding.GetEncoding("gb2312"));
-            File.Delete(path);
-            Assert.Equal(header, lines[0]);
-            Assert.Equal(values.Length + 1, lines.Length);
-            for (int i = 0; i < values.Length; i++)
+            string[][] values =
             {
-                Assert.Equal(values[i], lines[i + 1].Split(',').Take(7));
-            }
+                new[] { "01", "3.000", "给水", "管顶", "1.25", "DN300", "东侧,近路口" },
+                new[] { "02", "8.000", "电力", "管底", null, "600x400", "备注二" }
+            };
+            string[] csv = Export(values.Select(row => new JcgxXdata
+            {
+                Xh = row[0], LiCheng = row[1], GuanXianLeiXing = row[2], BiaoGaoLeiXing = row[3], BiaoGao = row[4], GuanJing = row[5], BeiZhu = row[6]
+            }).ToList());
+            // Every cell keeps its column: an empty one as an empty value, one with a comma quoted.
+            Assert.Equal(new[] { header, "01,3.000,给水,管顶,1.25,DN300,\"东侧,近路口\"", "02,8.000,电力,管底,,600x400,备注二" },
+                csv.Select(line => line.TrimEnd(',')));
+            Assert.Equal(new[] { header }, Export(new List<JcgxXdata>()));
         }
     }
 }
