@@ -102,8 +102,9 @@ namespace PipeLine
             Database db = HostApplicationServices.WorkingDatabase;
             using (Transaction trans = db.TransactionManager.StartTransaction())
             {
-                // The mode argument is ignored, so the object is always opened for read.
-                polyline = trans.GetObject(id, OpenMode.ForRead) as Polyline;
+                // Opened in the given mode. The object stays open after this commit only inside a
+                // transaction of the caller's, to which the commit hands it.
+                polyline = trans.GetObject(id, mode) as Polyline;
                 trans.Commit();
             }
             return polyline;
