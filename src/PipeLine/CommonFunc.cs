@@ -203,9 +203,9 @@ namespace PipeLine
                 {
                     foreach (ObjectId id in ids)
                     {
-                        // Erased objects are opened too (the third argument is true). The returned
-                        // entities belong to this transaction, which is disposed without a commit,
-                        // so callers get objects after their transaction has ended.
+                        // Erased objects are opened too (the third argument is true). The commit
+                        // below hands the returned entities to the caller's transaction, in which
+                        // they stay open.
                         Entity entity = ts.GetObject(id, OpenMode.ForRead, true) as Entity;
                         // The filter already limits the selection to LINE, so in practice only
                         // Line objects pass this check.
@@ -214,6 +214,7 @@ namespace PipeLine
                             lineIds.Add(entity);
                         }
                     }
+                    ts.Commit();
                 }
             }
             return lineIds;

@@ -248,7 +248,10 @@ namespace PipeLine
             try
             {
                 Autodesk.AutoCAD.ApplicationServices.Document acDoc = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument;
+                // The crossing lines and the pipe are read in transactions nested in this one, so
+                // they stay open until it is committed, before the dialog opens again.
                 using (acDoc.LockDocument())
+                using (Transaction acJcgxTrans = CommonFunc.CurrentTransaction())
                 {
                     Editor acEd = CommonFunc.CurrentEditor();
                     Autodesk.AutoCAD.DatabaseServices.Database acCurDb = CommonFunc.CurrentDatabase();
@@ -259,6 +262,7 @@ namespace PipeLine
                     if (objIds.Count == 0)
                     {
                         MessageBox.Show("\n图纸上未发现交叉管线!!");
+                        acJcgxTrans.Commit();
                         BRAVETIX_Szgx();
                         return;
                     }
@@ -361,19 +365,25 @@ namespace PipeLine
                             }
                            
                             //显示交叉管线统计
-                            Application.ShowModalDialog(new FrmJiaoChaGuanXian(ref xdatalist, polyLine.Handle, 1));
+                            using (FrmJiaoChaGuanXian frmJcgx = new FrmJiaoChaGuanXian(ref xdatalist, polyLine.Handle, 1))
+                            {
+                                acJcgxTrans.Commit();
+                                Application.ShowModalDialog(frmJcgx);
+                            }
                         }
                         else
                         {
                             // Only the no-crossing and wrong-object paths reopen the dialog. After
                             // the statistics form the command ends.
                             Application.ShowAlertDialog("提示:该管线,与交叉管线无交点!");
+                            acJcgxTrans.Commit();
                             BRAVETIX_Szgx();
                         }
                     }
                     else
                     {
                         Application.ShowAlertDialog("提示: 选择的对象不是管线!");
+                        acJcgxTrans.Commit();
                         BRAVETIX_Szgx();
                     }
                 }
