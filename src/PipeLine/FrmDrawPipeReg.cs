@@ -176,8 +176,8 @@ namespace PipeLine
         //选择颜色
         private void btnColor_Click(object sender, System.EventArgs e)
         {
-            cdgColor.ShowDialog();
-            btnColor.BackColor=cdgColor.Color;
+            if (cdgColor.ShowDialog() == DialogResult.OK)
+                btnColor.BackColor=cdgColor.Color;
         }
 
         private void btnPickPL_Click(object sender, System.EventArgs e)
