@@ -272,9 +272,8 @@ namespace PipeLine
             foreach (var item in textStrings)
             {
                 texts[i] = DText(item, alignmentPoint, height, rotation);
-                // Each following line moves down by one text height. The interval parameter is not
-                // used, so lines have no extra gap.
-                alignmentPoint = alignmentPoint + new Vector3d(0, -height,0);
+                // Each following line moves down by one text height and the interval between lines.
+                alignmentPoint = alignmentPoint + new Vector3d(0, -(height + interval),0);
                 i++;
             }
             return texts;
@@ -299,8 +298,8 @@ namespace PipeLine
                     acBlkTbl = (BlockTable)acTrans.GetObject(db.BlockTableId, OpenMode.ForRead);
 
                     BlockTableRecord acBlkTblRec;
-                    // The entity is always added to model space, whatever isModelSpace says.
-                    acBlkTblRec = (BlockTableRecord)acTrans.GetObject(acBlkTbl[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
+                    // Model space, or paper space when isModelSpace is false.
+                    acBlkTblRec = (BlockTableRecord)acTrans.GetObject(acBlkTbl[isModelSpace ? BlockTableRecord.ModelSpace : BlockTableRecord.PaperSpace], OpenMode.ForWrite);
 
 
                     acBlkTblRec.AppendEntity(entity);

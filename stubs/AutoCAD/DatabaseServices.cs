@@ -135,6 +135,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             BlockTableId = Add(new BlockTable());
             LayerTableId = Add(new LayerTable());
             ((BlockTable)BlockTableId.Object).Add(ModelSpace);
+            ((BlockTable)BlockTableId.Object).Add(new BlockTableRecord { Name = BlockTableRecord.PaperSpace });
         }
 
         public string Filename { get; private set; }
@@ -322,6 +323,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     public class BlockTableRecord : SymbolTableRecord, IEnumerable<ObjectId>
     {
         public const string ModelSpace = "*Model_Space";
+        public const string PaperSpace = "*Paper_Space";
         internal readonly List<Entity> Entities = new List<Entity>();
 
         public ObjectId AppendEntity(Entity entity)
