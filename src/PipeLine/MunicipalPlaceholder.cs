@@ -1,4 +1,4 @@
-namespace 市政10_12
+namespace PipeLine
 {
 	/// <summary>
 	/// Has no members, and nothing in these files refers to it.
