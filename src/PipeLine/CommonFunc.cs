@@ -236,8 +236,7 @@ namespace PipeLine
             DBText dBText = DText(txt, basePoint, txtHight, 0);
             dBText.WidthFactor = txtWidthFactor;
 
-            List<Entity> entities = new List<Entity> { circle, dBText };
-            return entities;
+            return new List<Entity> { circle, dBText };
         }
 
         /// <summary>
@@ -252,8 +251,7 @@ namespace PipeLine
         {
             // Middle/mid alignment places the text centre at alignmentPoint. With these modes,
             // AutoCAD positions the text by AlignmentPoint, not Position.
-            var text = new DBText() { TextString = textString, Height = height, Rotation = rotation, VerticalMode = TextVerticalMode.TextVerticalMid, HorizontalMode = TextHorizontalMode.TextMid, AlignmentPoint = alignmentPoint };
-            return text;
+            return new DBText() { TextString = textString, Height = height, Rotation = rotation, VerticalMode = TextVerticalMode.TextVerticalMid, HorizontalMode = TextHorizontalMode.TextMid, AlignmentPoint = alignmentPoint };
         }
 
         /// <summary>
@@ -544,7 +542,6 @@ namespace PipeLine
             Document document = Application.DocumentManager.MdiActiveDocument;
             Database database = document.Database;
 
-            Editor editor = document.Editor;
             using (Transaction trans = database.TransactionManager.StartTransaction())
             {
                 LayerTable layerTable = trans.GetObject(database.LayerTableId, OpenMode.ForWrite) as LayerTable;

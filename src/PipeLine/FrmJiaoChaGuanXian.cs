@@ -331,7 +331,6 @@ namespace PipeLine
             using (doc.LockDocument())
             using (var trans    = CommonFunc.CurrentTransaction())
             {
-                var bt      = (BlockTable)trans.GetObject(db.BlockTableId, OpenMode.ForRead);
                 foreach (var jcgx in jcgxs)
                 {
                     var objH        = jcgx.Intersec.LineHandle;

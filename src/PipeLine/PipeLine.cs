@@ -49,7 +49,6 @@ namespace PipeLine
             // flag is static, so every instance shares the licence result for the whole session. A
             // result of 0 or 1 is kept, while -1 makes the next run check again.
             if (flag == -1) { flag = RightFlag; }
-            Editor editor = CommonFunc.CurrentEditor();
 
             //标识等于-1时，还没有验证
             if (flag == -1)
@@ -294,9 +293,7 @@ namespace PipeLine
                                         // labels its start point again at EndParam.
                                         for (int i = 0; i < polyLine.EndParam + 1; i++)
                                         {
-                                            List<Point3d> dpoints = new List<Point3d>();
                                             Point3d cntr = polyLine.GetPointAtParameter(i);
-                                            dpoints.Add(cntr);
                                             List<Autodesk.AutoCAD.DatabaseServices.Entity> qPolyline = CommonFunc.Qtext((1 + i).ToString(CultureInfo.InvariantCulture), cntr, pipeIndexTextHight, pipeIndexTextHight, 1);
                                             foreach (Autodesk.AutoCAD.DatabaseServices.Entity dpl in qPolyline)
                                             {
@@ -311,8 +308,7 @@ namespace PipeLine
                         List<IntersectionPoint3D> intersecters = CommonFunc.ManyLinesCrossPolyline(objIds, polyLine);
 
                         //根据交点重新设置交叉管线的图层和颜色
-                        int numbers = intersecters.Count;
-                        if (numbers > 0)
+                        if (intersecters.Count > 0)
                         {
                             //把交叉管线的信息存放到集合中,交叉管线的扩展数据集符合JcgxXdata的顺序
                             List<JcgxXdata> xdatalist = new List<JcgxXdata>();
