@@ -338,7 +338,7 @@ namespace PipeLine
             if (intersectionPoint3Ds.Count > 1)
             {
                 intersectionPoint3Ds.Sort(new IntersectionPoint3DComparer());
-            };
+            }
             return intersectionPoint3Ds;
         }
 

@@ -241,32 +241,32 @@ namespace PipeLine
         private void linkPL_MouseEnter(object sender, EventArgs e)
         {
             Label control = (Label)sender;
-            control.Image = global::PipeLine.Properties.Resources.icon01_hov; ;
+            control.Image = global::PipeLine.Properties.Resources.icon01_hov;
         }
 
         private void linkPL_MouseLeave(object sender, EventArgs e)
         {
             Label control = (Label)sender;
-            control.Image = global::PipeLine.Properties.Resources.icon01; ;
+            control.Image = global::PipeLine.Properties.Resources.icon01;
         }
 
         private void linkSX_MouseEnter(object sender, EventArgs e)
         {
             Label control = (Label)sender;
-            control.Image = global::PipeLine.Properties.Resources.icon02_hov; ;
+            control.Image = global::PipeLine.Properties.Resources.icon02_hov;
         }
 
         private void linkSX_MouseLeave(object sender, EventArgs e)
         {
             Label control = (Label)sender;
-            control.Image = global::PipeLine.Properties.Resources.icon02; ;
+            control.Image = global::PipeLine.Properties.Resources.icon02;
 
         }
 
         private void linkJL_MouseEnter(object sender, EventArgs e)
         {
             Label control = (Label)sender;
-            control.Image = global::PipeLine.Properties.Resources.icon03_hov; ;
+            control.Image = global::PipeLine.Properties.Resources.icon03_hov;
         }
 
         private void linkJL_MouseLeave(object sender, EventArgs e)
