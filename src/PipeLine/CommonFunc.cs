@@ -181,7 +181,7 @@ namespace PipeLine
         /// <returns></returns>
         public static ArrayList Select4Filter(string layerName)
         {
-            ArrayList lineIds = new ArrayList();
+            ArrayList lines = new ArrayList();
 
             Database db = HostApplicationServices.WorkingDatabase;
             Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
@@ -211,13 +211,13 @@ namespace PipeLine
                         // Line objects pass this check.
                         if (entity is Line||entity is Polyline)
                         {
-                            lineIds.Add(entity);
+                            lines.Add(entity);
                         }
                     }
                     ts.Commit();
                 }
             }
-            return lineIds;
+            return lines;
         }
 
         /// <summary>

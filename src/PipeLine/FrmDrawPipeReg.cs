@@ -220,7 +220,7 @@ namespace PipeLine
         #endregion
         private void cmbLineWidth_SelectedIndexChanged(object sender, EventArgs e){}
 
-        private void FrmDrawPipe_DoubleClick(object sender, System.EventArgs e){}
+        private void FrmDrawPipeReg_DoubleClick(object sender, System.EventArgs e){}
 
         //只允许输入 数字，小数点和退格
         private void txtPipTextHight_KeyPress(object sender, KeyPressEventArgs e)
@@ -968,7 +968,7 @@ namespace PipeLine
             this.ShowInTaskbar = false;
             this.Text = "PYC市政工具集";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmDrawPipeReg_FormClosing);
-            this.DoubleClick += new System.EventHandler(this.FrmDrawPipe_DoubleClick);
+            this.DoubleClick += new System.EventHandler(this.FrmDrawPipeReg_DoubleClick);
             this.grpGuanXian.ResumeLayout(false);
             this.grpGuanXian.PerformLayout();
             this.grpJiaoChaGuanXian.ResumeLayout(false);

@@ -255,10 +255,10 @@ namespace PipeLine
                     Editor acEd = CommonFunc.CurrentEditor();
                     Autodesk.AutoCAD.DatabaseServices.Database acCurDb = CommonFunc.CurrentDatabase();
                     //选择交叉管线
-                    ArrayList objIds = CommonFunc.Select4Filter(JcgxPromgroData.JxgxLayer[1]);
+                    ArrayList jcgxLines = CommonFunc.Select4Filter(JcgxPromgroData.JxgxLayer[1]);
                     // No lines on JxgxLayer[1], where DrawJcgx puts crossing lines, means nothing
                     // to number, so the dialog reopens.
-                    if (objIds.Count == 0)
+                    if (jcgxLines.Count == 0)
                     {
                         MessageBox.Show("\n图纸上未发现交叉管线!!");
                         acJcgxTrans.Commit();
@@ -294,18 +294,18 @@ namespace PipeLine
                                         for (int i = 0; i < polyLine.EndParam + 1; i++)
                                         {
                                             Point3d cntr = polyLine.GetPointAtParameter(i);
-                                            List<Autodesk.AutoCAD.DatabaseServices.Entity> qPolyline = CommonFunc.Qtext((1 + i).ToString(CultureInfo.InvariantCulture), cntr, pipeIndexTextHight, pipeIndexTextHight, 1);
-                                            foreach (Autodesk.AutoCAD.DatabaseServices.Entity dpl in qPolyline)
+                                            List<Autodesk.AutoCAD.DatabaseServices.Entity> qtextEntities = CommonFunc.Qtext((1 + i).ToString(CultureInfo.InvariantCulture), cntr, pipeIndexTextHight, pipeIndexTextHight, 1);
+                                            foreach (Autodesk.AutoCAD.DatabaseServices.Entity qtextEntity in qtextEntities)
                                             {
-                                                dpl.Layer = JcgxPromgroData.JxgxLayer[2];//"交叉管线标注";
-                                                CommonFunc.EntiyToSpace(dpl, true);
+                                                qtextEntity.Layer = JcgxPromgroData.JxgxLayer[2];//"交叉管线标注";
+                                                CommonFunc.EntiyToSpace(qtextEntity, true);
                                             }
                                         }
                                         acTrans.Commit();
                                     }
                                 }
                         //取得交叉线与排水管线的交点的三维坐标
-                        List<IntersectionPoint3D> intersecters = CommonFunc.ManyLinesCrossPolyline(objIds, polyLine);
+                        List<IntersectionPoint3D> intersecters = CommonFunc.ManyLinesCrossPolyline(jcgxLines, polyLine);
 
                         //根据交点重新设置交叉管线的图层和颜色
                         if (intersecters.Count > 0)
