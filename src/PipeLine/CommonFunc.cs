@@ -304,10 +304,10 @@ namespace PipeLine
                     // 把对象添加到事务管理器
                     acTrans.AddNewlyCreatedDBObject(entity, true);
                     // 提交事务，保存更改
-                    Handle middle = entity.Handle;
+                    Handle handle = entity.Handle;
                     // entity must not already be in a database, or AppendEntity fails.
                     acTrans.Commit();
-                    return middle;
+                    return handle;
                 }
             }
         }
